@@ -10,6 +10,12 @@ using System.Windows.Forms;
 using log4net;
 namespace AlteTia
 {
+    internal sealed partial class Globals
+    {
+        private static TalriRia _TalriRia;
+        private static ThisRibbonCollection _ThisRibbonCollection;
+        private static ThisFormRegionCollection _ThisFormRegionCollection;
+    }
     [DebuggerNonUserCode]
     [GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "15.0.0.0")]
     internal sealed class ThisRibbonCollection : RibbonCollectionBase

@@ -6,7 +6,6 @@ using System;
 using Microsoft.Office.Interop.Outlook;
 using AlteTia.Modules;
 using Outlook = Microsoft.Office.Interop.Outlook;
-using Word = Microsoft.Office.Interop.Word;
 using Microsoft.Office.Interop.Outlook;
 using Microsoft.Office.Core;
 
@@ -20,6 +19,37 @@ namespace AlteTia
         private Outlook.Inspector inspector;
         private Microsoft.Office.Tools.CustomTaskPane taskPane;
         private Action<string> _onCloseCallback;
+
+        public InspectorWrapper(Outlook.Inspector Inspector, MailItem mail, string caption, Action<string> onCloseCallback)
+        {
+            inspector = Inspector;
+            _onCloseCallback = onCloseCallback;
+            inspector.Close += new InspectorEvents_10_CloseEventHandler(InspectorWrapper_Close);
+            NotesPane notesPane = new NotesPane(mail);
+            taskPane = Globals.TalriRia.CustomTaskPanes.Add(notesPane, caption, inspector);
+            taskPane.DockPosition = MsoCTPDockPosition.msoCTPDockPositionBottom;
+            if (Modules.Settings.Instance.NotesPaneHeight > 0)
+                taskPane.Height = Modules.Settings.Instance.NotesPaneHeight;
+            taskPane.VisibleChanged += new EventHandler(TaskPane_VisibleChanged_1);
+            taskPane.DockPositionChanged += (object sender, EventArgs e) => notesPane.SetButtonsAlignment(taskPane.DockPosition);
+            notesPane.SetButtonsAlignment(taskPane.DockPosition);
+            var note = NotesModule.GetNoteByRefId(NotesModule.CreateReferenceId(mail));
+            if (note != null)
+            {
+                notesPane.tbText.Text = note.Body;
+                taskPane.Visible = true;
+            }
+        }
+
+        private void InspectorWrapper_Close()
+        {
+            inspector.Close -= new InspectorEvents_10_CloseEventHandler(InspectorWrapper_Close);
+            Globals.TalriRia.InspectorWrappers.Remove(inspector);
+            Globals.TalriRia.CustomTaskPanes.Remove(taskPane);
+            taskPane = null;
+            inspector = null;
+            _onCloseCallback?.Invoke(string.Empty);
+        }
 
         private void TaskPane_VisibleChanged(object sender, EventArgs e)
         {

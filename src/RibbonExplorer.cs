@@ -46,11 +46,19 @@ namespace AlteTia
         {
             try
             {
-                Version ver = ApplicationDeployment.CurrentDeployment.CurrentVersion;
+                Version ver = GetDeploymentVersion();
                 return String.Format("{0}.{1}.{2}.{3}", ver.Major, ver.Minor, ver.Build, ver.Revision);
             }
             catch { }
             return Assembly.GetExecutingAssembly().GetName().Version.ToString(4);
+        }
+
+        // A method of its own: where ClickOnce is absent (Mono), its type fails to load when this
+        // compiles, which then happens inside GetAppVersion's try.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static Version GetDeploymentVersion()
+        {
+            return ApplicationDeployment.CurrentDeployment.CurrentVersion;
         }
 
         private void LoadSettingsToRibbon()

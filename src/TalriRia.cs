@@ -27,12 +27,115 @@ namespace AlteTia
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust"), StartupObject(0)]
     public sealed partial class TalriRia : Microsoft.Office.Tools.Outlook.OutlookAddInBase
     {
+        #region fields
+        internal Microsoft.Office.Interop.Outlook.Application Application;
+        internal Microsoft.Office.Tools.CustomTaskPaneCollection CustomTaskPanes;
+        private Dictionary<Inspector, InspectorWrapper> inspectorWrappersValue;
+        internal string _globalNoteRefIf;
+        private object missing;
+        private static readonly ILog log;
+        private Licensing.License license;
+        private Microsoft.Office.Interop.Outlook.Application application;
+        private Explorer explorer;
+        private List<MailItem> lstMailItems;
+        internal CustomTaskPane currentItemTaskPane;
+        internal CustomTaskPane globalNotesTaskPane;
+        private MailItem currentItemWithPane;
+        internal bool internalAttachment;
+        #endregion
         #region properties
         public Dictionary<Inspector, InspectorWrapper> InspectorWrappers
         {
             get
             {
                 return inspectorWrappersValue;
+            }
+        }
+        public NotePanes NoteGlobalPanes { get; } = new NotePanes();
+        #endregion
+        #region startup
+        private void TalriRia_Startup(object sender, System.EventArgs e)
+        {
+            Settings.Instance.Load();
+            license = new Licensing.License();
+            AlteTia.Properties.Settings.Default.TrialStartDate = GetTrialDate();
+            AlteTia.Properties.Settings.Default.Save();
+            if (!string.IsNullOrEmpty(Settings.Instance.Lang))
+                LanguageModule.SetLanguage(Settings.Instance.Lang);
+            ShowSplashScreen();
+            application = this.Application;
+            explorer = this.Application.ActiveExplorer();
+            lstMailItems = new List<MailItem>();
+            explorer.SelectionChange += new ExplorerEvents_10_SelectionChangeEventHandler(CurrentExplorer_Event);
+            explorer.FolderSwitch += new ExplorerEvents_10_FolderSwitchEventHandler(ViewSwitch_Event);
+            application.Inspectors.NewInspector += new InspectorsEvents_NewInspectorEventHandler(Inspectors_NewInspector);
+            application.Inspectors.NewInspector += new InspectorsEvents_NewInspectorEventHandler(Inspectors_NewMailItem);
+            application.ItemSend += new ApplicationEvents_11_ItemSendEventHandler(Application_ItemSend);
+            if (Settings.Instance.Notes_ShowOnStart)
+                CreateGlobalNotes();
+            if (Settings.Instance.Archive_IsEnabled && license.HasRightsToModule(ModulesEnum.ArchiveModule))
+                ArchiveModule.ArchiveNow();
+        }
+        private void TalriRia_Shutdown(object sender, System.EventArgs e)
+        {
+            explorer.SelectionChange -= new ExplorerEvents_10_SelectionChangeEventHandler(CurrentExplorer_Event);
+            explorer.FolderSwitch -= new ExplorerEvents_10_FolderSwitchEventHandler(ViewSwitch_Event);
+            application.Inspectors.NewInspector -= new InspectorsEvents_NewInspectorEventHandler(Inspectors_NewInspector);
+            application.Inspectors.NewInspector -= new InspectorsEvents_NewInspectorEventHandler(Inspectors_NewMailItem);
+            application.ItemSend -= new ApplicationEvents_11_ItemSendEventHandler(Application_ItemSend);
+            lstMailItems.Clear();
+        }
+        private void Inspectors_NewMailItem(Inspector inspector)
+        {
+            MailItem mail = inspector.CurrentItem as MailItem;
+            if (mail != null && !mail.Sent)
+            {
+                lstMailItems.Add(mail);
+                mail.AttachmentAdd += new ItemEvents_10_AttachmentAddEventHandler(MailItem_AttachmentAdd);
+                inspector.Close += new InspectorEvents_10_CloseEventHandler(UnloadMailItem);
+                AddAutoAttachment(mail);
+            }
+        }
+        private void AddAutoAttachment(MailItem mail)
+        {
+            string fileName = Settings.Instance.AutoAttachment_fileName;
+            if (!Settings.Instance.AutoAttachment_isEnabled || string.IsNullOrEmpty(fileName) || !license.HasRightsToModule(ModulesEnum.AutoAttachmentModule))
+                return;
+            if (!File.Exists(fileName))
+            {
+                MessageBox.Show(String.Format(AlteTia.Properties.Resources.NoFileChosen, fileName), "SolteDex", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            internalAttachment = true;
+            mail.Attachments.Add(fileName, OlAttachmentType.olByValue, Type.Missing, Type.Missing);
+            internalAttachment = false;
+        }
+        #endregion
+        #region note panes
+        public class NotePanes
+        {
+            private readonly Dictionary<NoteItem, CustomTaskPane> panes = new Dictionary<NoteItem, CustomTaskPane>();
+            public CustomTaskPane this[NoteItem note]
+            {
+                get
+                {
+                    CustomTaskPane pane;
+                    if (!panes.TryGetValue(note, out pane))
+                    {
+                        NotesPane page = new NotesPane(null, true);
+                        page.tbText.Text = note.Body;
+                        page.tbText.TextChanged += (object sender, EventArgs e) =>
+                        {
+                            note.Body = page.tbText.Text;
+                            note.Save();
+                        };
+                        pane = Globals.TalriRia.CustomTaskPanes.Add(page, AlteTia.Properties.Resources.NotepadPane_Caption);
+                        pane.DockPosition = MsoCTPDockPosition.msoCTPDockPositionRight;
+                        page.SetButtonsAlignment(pane.DockPosition);
+                        panes[note] = pane;
+                    }
+                    return pane;
+                }
             }
         }
         #endregion
@@ -298,7 +401,9 @@ namespace AlteTia
                     {
                         string fnConn = Zipper.ZipAndProtectAttachment(Attachment, frmPassword.Password);
                         mail.Attachments.Remove(mail.Attachments.Count);
+                        internalAttachment = true;
                         mail.Attachments.Add(fnConn, Type.Missing, Type.Missing, Type.Missing);
+                        internalAttachment = false;
                     }
                     else
                     {

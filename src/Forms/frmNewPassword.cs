@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using AlteTia.Helpers;
 using AlteTia.Modules;
 using AlteTia.Properties;
+using Settings = AlteTia.Modules.Settings;
 
 
 namespace AlteTia.Forms

@@ -10,6 +10,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.FileIO;
+using License = AlteTia.Licensing.License;
 
 namespace AlteTia.Forms
 {

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace AlteTia.Forms
+{
+    public class BackupForm : Form
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace AlteTia.Licensing
+{
+    public enum ModulesEnum
+    {
+        AutoAttachmentModule,
+        ProtectedAttachmentModule,
+        ArchiveModule
+    }
+}

@@ -1,0 +1,8 @@
+namespace AlteTia.Licensing
+{
+    public enum ProductsEnum
+    {
+        NG_Attachments,
+        NG_AttachmentsAndArchive
+    }
+}

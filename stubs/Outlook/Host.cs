@@ -1,0 +1,108 @@
+/*
+ * STAND-IN, not Outlook: the host program. It loads a mailbox from a JSON file, opens the explorer
+ * window, creates the add-in beside it as the VSTO runtime does and raises its Shutdown when the
+ * window closes. Usage: mono Outlook.exe mailbox.json. See README.
+ */
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Microsoft.Office.Interop.Outlook;
+using Microsoft.Office.Tools;
+using Microsoft.VisualStudio.Tools.Applications.Runtime;
+using Newtonsoft.Json.Linq;
+
+namespace OutlookStandIn
+{
+    public static class Host
+    {
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            var application = LoadMailbox(File.ReadAllText(args.Length > 0 ? args[0] : "mailbox.json"));
+            var window = Open(application, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AlteTia.dll"), out var addIn);
+            window.FormClosed += (s, e) => addIn.Unload();
+            System.Windows.Forms.Application.Run(window);
+        }
+
+        /// <summary>The explorer window with the add-in loaded and its ribbon built.</summary>
+        public static ExplorerWindow Open(Application application, string addInPath, out AddInBase addIn)
+        {
+            var window = new ExplorerWindow(application);
+            addIn = LoadAddIn(application, addInPath);
+            window.AttachRibbon(addIn.RequestRibbon());
+            return window;
+        }
+
+        /// <summary>Creates the add-in's startup class and makes the runtime's calls that end in Startup.</summary>
+        public static AddInBase LoadAddIn(Application application, string path)
+        {
+            var type = Assembly.LoadFrom(path).GetTypes().First(t => t.GetCustomAttributes(typeof(StartupObjectAttribute), false).Length > 0);
+            var addIn = (AddInBase)Activator.CreateInstance(type, new Microsoft.Office.Tools.Outlook.HostFactory(application), new Services(application));
+            addIn.Load();
+            return addIn;
+        }
+
+        public static void Unload(AddInBase addIn) => addIn.Unload();
+
+        /// <summary>
+        /// {"stores": [{"name", "folders": [{"name", "type": "mail|note|appointment", "default": "olFolderInbox",
+        /// "mails": [{"from", "to": [..], "subject", "body", "daysAgo", "attachments": [path]}], "folders": [..]}]}]}.
+        /// Default folders that the file names not are made in the first store.
+        /// </summary>
+        public static Application LoadMailbox(string json)
+        {
+            var application = new Application();
+            var session = application.Session;
+            foreach (JObject store in JObject.Parse(json)["stores"])
+            {
+                var root = session.AddStore((string)store["name"], (string)store["file"] ?? "").GetRootFolder();
+                LoadFolders(session, root, store["folders"]);
+            }
+            var first = session.Folders[1];
+            foreach (var kind in new[] { OlDefaultFolders.olFolderInbox, OlDefaultFolders.olFolderSentMail, OlDefaultFolders.olFolderDrafts, OlDefaultFolders.olFolderNotes, OlDefaultFolders.olFolderCalendar })
+                if (!session.DefaultFolders.ContainsKey(kind))
+                    session.DefaultFolders[kind] = first.Folders.Add(kind.ToString().Substring(8), kind);
+            return application;
+        }
+
+        private static void LoadFolders(NameSpace session, MAPIFolder parent, JToken folders)
+        {
+            foreach (JObject json in folders ?? new JArray())
+            {
+                string type = (string)json["type"] ?? "mail";
+                var kind = type == "note" ? OlDefaultFolders.olFolderNotes : type == "appointment" ? OlDefaultFolders.olFolderCalendar : OlDefaultFolders.olFolderInbox;
+                var folder = parent.Folders.Add((string)json["name"], kind);
+                if (json["default"] != null)
+                    session.DefaultFolders[(OlDefaultFolders)Enum.Parse(typeof(OlDefaultFolders), (string)json["default"])] = folder;
+                foreach (JObject m in json["mails"] ?? new JArray())
+                {
+                    var mail = (MailItem)folder.Items.Add(OlItemType.olMailItem);
+                    mail.SenderEmailAddress = (string)m["from"] ?? "";
+                    mail.Subject = (string)m["subject"] ?? "";
+                    mail.Body = (string)m["body"] ?? "";
+                    mail.ReceivedTime = DateTime.Now.AddDays(-(double?)m["daysAgo"] ?? 0);
+                    mail.SentOn = mail.ReceivedTime.AddMinutes(-1);
+                    mail.Sent = true;
+                    foreach (string to in m["to"] ?? new JArray())
+                        mail.Recipients.Add(to);
+                    foreach (string file in m["attachments"] ?? new JArray())
+                        mail.Attachments.Add(file);
+                }
+                LoadFolders(session, folder, json["folders"]);
+            }
+        }
+
+        private class Services : IServiceProvider
+        {
+            private readonly Application application;
+
+            public Services(Application application)
+            {
+                this.application = application;
+            }
+
+            public object GetService(Type serviceType) => serviceType == typeof(Application) ? application : null;
+        }
+    }
+}
