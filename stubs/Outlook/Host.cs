@@ -19,7 +19,7 @@ namespace OutlookStandIn
         [STAThread]
         public static void Main(string[] args)
         {
-            var application = LoadMailbox(File.ReadAllText(args.Length > 0 ? args[0] : "mailbox.json"));
+            var application = LoadMailbox(args.Length > 0 ? args[0] : "mailbox.json");
             var window = Open(application, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AlteTia.dll"), out var addIn);
             window.FormClosed += (s, e) => addIn.Unload();
             System.Windows.Forms.Application.Run(window);
@@ -48,16 +48,17 @@ namespace OutlookStandIn
         /// <summary>
         /// {"stores": [{"name", "folders": [{"name", "type": "mail|note|appointment", "default": "olFolderInbox",
         /// "mails": [{"from", "to": [..], "subject", "body", "daysAgo", "attachments": [path]}], "folders": [..]}]}]}.
-        /// Default folders that the file names not are made in the first store.
+        /// Attachments are found beside the file; default folders that it names not are made in the first store.
         /// </summary>
-        public static Application LoadMailbox(string json)
+        public static Application LoadMailbox(string path)
         {
             var application = new Application();
             var session = application.Session;
-            foreach (JObject store in JObject.Parse(json)["stores"])
+            string folder = Path.GetDirectoryName(Path.GetFullPath(path));
+            foreach (JObject store in JObject.Parse(File.ReadAllText(path))["stores"])
             {
-                var root = session.AddStore((string)store["name"], (string)store["file"] ?? "").GetRootFolder();
-                LoadFolders(session, root, store["folders"]);
+                var root = session.AddStore((string)store["name"], "").GetRootFolder();
+                LoadFolders(session, root, store["folders"], folder);
             }
             var first = session.Folders[1];
             foreach (var kind in new[] { OlDefaultFolders.olFolderInbox, OlDefaultFolders.olFolderSentMail, OlDefaultFolders.olFolderDrafts, OlDefaultFolders.olFolderNotes, OlDefaultFolders.olFolderCalendar })
@@ -66,7 +67,7 @@ namespace OutlookStandIn
             return application;
         }
 
-        private static void LoadFolders(NameSpace session, MAPIFolder parent, JToken folders)
+        private static void LoadFolders(NameSpace session, MAPIFolder parent, JToken folders, string baseFolder)
         {
             foreach (JObject json in folders ?? new JArray())
             {
@@ -87,9 +88,9 @@ namespace OutlookStandIn
                     foreach (string to in m["to"] ?? new JArray())
                         mail.Recipients.Add(to);
                     foreach (string file in m["attachments"] ?? new JArray())
-                        mail.Attachments.Add(file);
+                        mail.Attachments.Add(Path.Combine(baseFolder, file));
                 }
-                LoadFolders(session, folder, json["folders"]);
+                LoadFolders(session, folder, json["folders"], baseFolder);
             }
         }
 

@@ -89,11 +89,8 @@ namespace OutlookStandIn
             items.MouseUp += (s, e) =>
             {
                 var hit = items.GetItemAt(e.X, e.Y);
-                if (e.Button != MouseButtons.Right || hit == null || Windows.Ribbon == null)
-                    return;
-                hit.Selected = true;
-                string menu = hit.Tag is NoteItem ? "ContextMenuNoteItem" : "ContextMenuMailItem";
-                RibbonBar.MenuFor(Windows.Ribbon, menu, explorer).Show(items, e.Location);
+                if (e.Button == MouseButtons.Right && hit != null && Windows.Ribbon != null)
+                    ContextMenuFor(hit.Tag).Show(items, e.Location);
             };
             Windows.Changed += item => ShowItems();
             Windows.Main = this;
@@ -101,6 +98,29 @@ namespace OutlookStandIn
         }
 
         public Explorer Explorer => explorer;
+
+        /// <summary>Shows the folder, as choosing it in the tree does.</summary>
+        public void ShowFolder(MAPIFolder folder)
+        {
+            folders.SelectedNode = Nodes(folders.Nodes).First(n => n.Tag == folder);
+        }
+
+        /// <summary>Selects the item in the list, as a click does.</summary>
+        public void SelectItem(object item)
+        {
+            items.SelectedItems.Clear();
+            items.Items.Cast<ListViewItem>().First(i => i.Tag == item).Selected = true;
+        }
+
+        /// <summary>The item's context menu, as a right click on it shows (the item is selected first).</summary>
+        public ContextMenuStrip ContextMenuFor(object item)
+        {
+            SelectItem(item);
+            return RibbonBar.MenuFor(Windows.Ribbon, item is NoteItem ? "ContextMenuNoteItem" : "ContextMenuMailItem", explorer);
+        }
+
+        private static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+            => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
         public RibbonBar RibbonBar { get; private set; }
 
         /// <summary>Builds the explorer's ribbon from the add-in, as Outlook does once the add-in is loaded.</summary>
