@@ -108,7 +108,7 @@ namespace AlteTia.Forms
                 // Settings hold a comma-separated list of tree paths such as
                 // "Mailbox\Inbox,Mailbox\Sent"; empty entries are dropped, the text box shows one
                 // path per line, and the same list decides which tree nodes get ticked.
-                string[] sourceNodesList = Settings.Instance.Archive_SourceFolders.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] sourceNodesList = (Settings.Instance.Archive_SourceFolders ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 tbCurrentSetup.Text = string.Join("\r\n", sourceNodesList);
                 LoadTreeNodes(sourceNodesList.ToList());
             }
