@@ -10,7 +10,7 @@ namespace AlteTia.Helpers
         public static String ZipAndProtectAttachment(Attachment attachment, String password = "")
         {
             String fullAttachmentPath = string.Format("{0}{1}", Path.GetTempPath(), attachment.FileName);
-            String fullAttachmentArchivePath = string.Format("{0}{1}.zip", Path.GetTempPath(), attachment.FileName);
+            String fullAttachmentArchivePath = string.Format("{0}{1}_protectedAttachment.zip", Path.GetTempPath(), attachment.FileName);
 
             attachment.SaveAsFile(fullAttachmentPath);
 
