@@ -24,7 +24,8 @@ namespace AlteTia.Tests
 
         public OutlookFixture()
         {
-            File.WriteAllText(Path.Combine(Bin, "settings.json"), "{\"SilentStart\": true}");
+            // The archive is switched on for Sent Items, so the start archives its old mail (ArchiveTests).
+            File.WriteAllText(Path.Combine(Bin, "settings.json"), "{\"SilentStart\": true, \"Archive_IsEnabled\": true, \"Archive_SourceFolders\": \"Mailbox\\\\Sent Items\", \"Archive_TargetFolder\": \"Archive\", \"Archive_MoveOlderThan\": 30}");
             File.Delete(Path.Combine(Bin, "unprotected-domains.txt"));
             var ready = new ManualResetEvent(false);
             thread = new Thread(() =>
@@ -79,6 +80,9 @@ namespace AlteTia.Tests
             Window.ShowFolder(folder);
             Window.SelectItem(item);
         });
+
+        /// <summary>Clicks the explorer ribbon's button (run it on the UI thread).</summary>
+        public void Click(string id) => ((Button)Window.RibbonBar.Controls.Find(id, true).First()).PerformClick();
 
         public void Dispose()
         {
