@@ -181,7 +181,7 @@ namespace AlteTia
                     if (selContent is MailItem)
                     {
                         var mail = selContent as MailItem;
-                        if (currentItemWithPane != mail)
+                        if (currentItemWithPane != mail || currentItemTaskPane == null)
                         {
 
                             var note = NotesModule.GetNoteByRefId(NotesModule.CreateReferenceId(mail));

@@ -104,6 +104,7 @@ namespace Microsoft.Office.Interop.Outlook
             var store = new Store(Application, displayName, filePath);
             Stores.List.Add(store);
             Folders.List.Add(store.Root);
+            Windows.ItemChanged(null);
             return store;
         }
     }
@@ -199,6 +200,7 @@ namespace Microsoft.Office.Interop.Outlook
                     : kind == OlDefaultFolders.olFolderCalendar ? OlItemType.olAppointmentItem : OlItemType.olMailItem;
             var folder = new Folder(parent.Application, Name, itemType, parent.Store, parent);
             List.Add(folder);
+            Windows.ItemChanged(null);
             return folder;
         }
 

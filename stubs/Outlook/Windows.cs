@@ -28,6 +28,7 @@ namespace OutlookStandIn
                 action();
         }
 
+        /// <summary>An item changed, or (null) the folders did.</summary>
         internal static void ItemChanged(OutlookItem item) => Ui(() => Changed?.Invoke(item));
 
         internal static void ShowInspector(Inspector inspector)
@@ -70,9 +71,7 @@ namespace OutlookStandIn
             var commands = new ToolStrip();
             commands.Items.Add("New mail", null, (s, e) => ((MailItem)application.CreateItem(OlItemType.olMailItem)).Display());
             Controls.Add(commands);
-            foreach (MAPIFolder root in application.Session.Folders)
-                folders.Nodes.Add(FolderNode(root));
-            folders.ExpandAll();
+            ShowFolders();
             folders.AfterSelect += (s, e) =>
             {
                 explorer.CurrentFolder = (MAPIFolder)e.Node.Tag;
@@ -92,7 +91,12 @@ namespace OutlookStandIn
                 if (e.Button == MouseButtons.Right && hit != null && Windows.Ribbon != null)
                     ContextMenuFor(hit.Tag).Show(items, e.Location);
             };
-            Windows.Changed += item => ShowItems();
+            Windows.Changed += item =>
+            {
+                if (item == null)
+                    ShowFolders();
+                ShowItems();
+            };
             Windows.Main = this;
             ShowItems();
         }
@@ -130,6 +134,14 @@ namespace OutlookStandIn
             RibbonBar = new RibbonBar(ribbon, "Microsoft.Outlook.Explorer", explorer);
             Controls.Add(RibbonBar);
             Controls.SetChildIndex(RibbonBar, 1);
+        }
+
+        private void ShowFolders()
+        {
+            folders.Nodes.Clear();
+            foreach (MAPIFolder root in application.Session.Folders)
+                folders.Nodes.Add(FolderNode(root));
+            folders.ExpandAll();
         }
 
         private static TreeNode FolderNode(MAPIFolder folder)

@@ -1,0 +1,88 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AlteTia.Modules;
+using Microsoft.Office.Interop.Outlook;
+using Xunit;
+
+namespace AlteTia.Tests
+{
+    [Collection("Outlook")]
+    public class NotesTests
+    {
+        private readonly OutlookFixture outlook;
+
+        public NotesTests(OutlookFixture outlook)
+        {
+            this.outlook = outlook;
+        }
+
+        private static void Click(Control control, string name) => ((Button)control.Controls.Find(name, true).First()).PerformClick();
+
+        [Fact]
+        public void NoteAddedFromTheMailsMenuShowsOnSelectionAndSavesAndDeletes()
+        {
+            var mail = outlook.Mail("Quarterly report");
+            outlook.Select(outlook.Folder("Mailbox", "Inbox"), mail);
+            outlook.Ui(() => outlook.Window.ContextMenuFor(mail).Items["addNoteMenuItem"].PerformClick());
+            var pane = Globals.TalriRia.currentItemTaskPane;
+            Assert.True(pane.Visible);
+            var notesPane = (NotesPane)pane.Control;
+            outlook.Ui(() =>
+            {
+                notesPane.tbText.Text = "ask about Q3";
+                Click(notesPane, "bSave");
+            });
+            Assert.Equal("ask about Q3", NotesModule.GetNoteByRefId(NotesModule.CreateReferenceId(mail)).Body);
+            outlook.Ui(() => Click(notesPane, "bRemove"));
+            Assert.Null(NotesModule.GetNoteByRefId(NotesModule.CreateReferenceId(mail)));
+            Assert.Null(Globals.TalriRia.currentItemTaskPane);
+            Assert.False(pane.Visible);
+        }
+
+        [Fact]
+        public void NotepadAddsAGlobalNoteWithItsPaneAndListsItFirst()
+        {
+            outlook.Ui(() => outlook.Click("btnToggleNote"));
+            var notepad = ((Control)Globals.TalriRia.globalNotesTaskPane.Control).Controls.Find("NotepadPane", true).OfType<NotepadPane>().Single();
+            var field = typeof(NotepadPane).GetField("addNoteToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic);
+            outlook.Ui(() => ((ToolStripMenuItem)field.GetValue(notepad)).PerformClick());
+            var note = NotesModule.GetAllNotesStatsWith(Globals.TalriRia._globalNoteRefIf + "_").OrderByDescending(n => n.LastModificationTime).First();
+            var pane = Globals.TalriRia.NoteGlobalPanes[note];
+            Assert.True(pane.Visible);
+            outlook.Ui(() => ((NotesPane)pane.Control).tbText.Text = "shopping list");
+            Assert.Equal("shopping list", note.Body);
+            outlook.Ui(() => typeof(NotepadPane).GetMethod("RefreshView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(notepad, null));
+            Assert.Equal("shopping l", ((ListView)notepad.Controls.Find("lvNotes", true).First()).Items[0].Text);
+            outlook.Ui(() =>
+            {
+                pane.Visible = false;
+                note.Delete();
+                outlook.Click("btnToggleNote");
+            });
+            Assert.False(Globals.TalriRia.globalNotesTaskPane.Visible);
+        }
+
+        [Fact]
+        public void FindMailOpensTheLinkedMail()
+        {
+            var mail = outlook.Mail("Newsletter");
+            var note = outlook.Ui(() => NotesModule.AddNewNote(NotesModule.CreateReferenceId(mail)));
+            outlook.Select(outlook.Folder("Mailbox", "Notes", "JaldaRexNotes"), note);
+            outlook.Ui(() => outlook.Window.ContextMenuFor(note).Items["findMailMenuItem"].PerformClick());
+            var waited = Stopwatch.StartNew();
+            while (outlook.Ui(() => mail.GetInspector.Window) == null && waited.ElapsedMilliseconds < 10000)
+                Thread.Sleep(100);
+            outlook.Ui(() =>
+            {
+                Assert.NotNull(mail.GetInspector.Window);
+                mail.GetInspector.Window.FindForm().Close();
+                note.Delete();
+                outlook.Window.ShowFolder(outlook.Folder("Mailbox", "Inbox"));
+            });
+        }
+    }
+}
