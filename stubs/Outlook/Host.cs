@@ -28,6 +28,8 @@ namespace OutlookStandIn
         /// <summary>The explorer window with the add-in loaded and its ribbon built.</summary>
         public static ExplorerWindow Open(Application application, string addInPath, out AddInBase addIn)
         {
+            // An Outlook profile holds the user's signature folder under the roaming application data.
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Microsoft", "Signatures"));
             var window = new ExplorerWindow(application);
             addIn = LoadAddIn(application, addInPath);
             window.AttachRibbon(addIn.RequestRibbon());
