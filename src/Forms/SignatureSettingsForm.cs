@@ -211,13 +211,13 @@ namespace AlteTia.Forms
                 // Copy files to AppData Roaming signature Templates
                 CopyFilesRecursively(localSignatureTemplate, userSignatureDir);
 
-                MessageBox.Show(Resources.Signature_successMessage, Resources.Explorer_groupSignatures, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(String.Format(Resources.Signature_successMessage, 1, 1), Resources.Explorer_groupSignatures, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 Close();
                 return;
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Resources.Signature_failureMessage + "\n\n" + ex.Message, Resources.Explorer_groupSignatures, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(String.Format(Resources.Signature_failureMessage, ex.Message), Resources.Explorer_groupSignatures, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
