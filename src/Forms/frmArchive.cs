@@ -110,7 +110,7 @@ namespace AlteTia.Forms
                 // path per line, and the same list decides which tree nodes get ticked.
                 string[] sourceNodesList = (Settings.Instance.Archive_SourceFolders ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 tbCurrentSetup.Text = string.Join("\r\n", sourceNodesList);
-                LoadTreeNodes(sourceNodesList.ToList());
+                FolderTree.LoadTreeNodes(treeViewSourceFolders, sourceNodesList.ToList());
             }
             catch (Exception ex)
             {
@@ -147,120 +147,10 @@ namespace AlteTia.Forms
             // any node in the tree is dropped on save. Duplicates are removed and the rest sorted:
             // ticked "Mailbox\Sent" and "Mailbox\Inbox" are stored as
             // "Mailbox\Inbox,Mailbox\Sent".
-            string[] nodesPaths = SaveSourceFolders().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] nodesPaths = FolderTree.SaveSourceFolders(treeViewSourceFolders).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             Settings.Instance.Archive_SourceFolders = string.Join(",", nodesPaths.Distinct().OrderBy(n => n));
             Settings.Instance.Archive_IsEnabled = chkEnableArchive.Checked;
             Settings.Instance.Save();
-        }
-
-        /// <summary>
-        /// check selected nodes
-        /// </summary>
-        /// <param name="txtSourceFolders">source nodes list with "\\"</param>
-        private void LoadTreeNodes(List<string> txtSourceFolders)
-        {
-            treeViewSourceFolders.Nodes.Clear();  //czyste drzewo
-            try
-            {
-                // Each top-level session folder is a store root; a failure in one store is logged
-                // and the next store is still added.
-                foreach (MAPIFolder main in Globals.TalriRia.Application.Session.Folders)
-                {
-                    try
-                    {
-                        AddFoldersToTree(main, treeViewSourceFolders, null);
-                    }
-                    catch (Exception ex)
-                    {
-                        log.Error("AddFoldersToTree", ex);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                log.Error("LoadTreeNodes", ex);
-            }
-            treeViewSourceFolders.ExpandAll(); //rozwinięcie wszystkich folderów w drzewie
-            // Ticking runs after the whole tree is built because matches compare against each
-            // node's full path.
-            CheckNodesFromTheList(null, txtSourceFolders); //zaznaczenie wybranych folderów
-        }
-
-        /// <summary>
-        /// add items to tree control
-        /// </summary>
-        /// <param name="folder">outlook's folder name</param>
-        /// <param name="treeView">treeControl</param>
-        private void AddFoldersToTree(MAPIFolder folder, TreeView treeView, TreeNode parentNode)
-        {
-            // Only folders whose default item type is mail are added; any other folder is skipped
-            // together with all of its subfolders, even mail ones.
-            if (folder.DefaultItemType == OlItemType.olMailItem)
-            {
-                TreeNode node = new TreeNode(folder.Name);
-                TreeNode currentNode = parentNode;
-                if (parentNode != null)
-                    parentNode.Nodes.Add(node);
-                else
-                    treeView.Nodes.Add(node);
-
-                currentNode = node;
-                // Outlook folder collections are indexed from 1, so the loop runs from 1 through
-                // Count. The new node becomes the parent of its subfolders, giving FullPath values
-                // like "Mailbox\Inbox\Projects".
-                for (int i = 1; i <= folder.Folders.Count; i++)
-                {
-                    MAPIFolder subFolfer = folder.Folders[i] as MAPIFolder;
-                    AddFoldersToTree(subFolfer, treeView, currentNode);
-                }
-            }
-        }
-
-        /// <summary>
-        /// check which nodes was checked and save to list
-        /// </summary>
-        /// <returns>source nodes list for CSV file </returns>
-        private string SaveSourceFolders()
-        {
-            // Paths are collected parent before child, in tree order, and joined with commas into
-            // the same format LoadNodes reads.
-            List<string> txtSelectedFolders = new List<string>();
-            AddCheckedNodes(null, txtSelectedFolders);
-            return String.Join(",", txtSelectedFolders);
-        }
-
-        /// <summary>
-        /// check nodes from the list
-        /// </summary>
-        /// <param name="txtSourceFolders"> source for specified folders</param>
-        private void CheckNodesFromTheList(TreeNode parentNode, List<string> txtSourceFolders)
-        {
-            // Walks the whole tree depth first; a node is ticked only when its FullPath equals a
-            // saved entry exactly, including case, so ticking a parent here never ticks its
-            // children.
-            foreach (TreeNode node in parentNode == null ? treeViewSourceFolders.Nodes : parentNode.Nodes)
-            {
-                if (txtSourceFolders.Any(n => n == node.FullPath))
-                {
-                    node.Checked = true;
-                }
-                CheckNodesFromTheList(node, txtSourceFolders);
-            }
-        }
-
-        /// <param name="txtSourceFolders">txt list for tb_SourceFolders</param>
-        private void AddCheckedNodes(TreeNode parentNode, List<string> txtSourceFolders)
-        {
-            // A depth-first, pre-order walk adds each ticked node's FullPath; a ticked parent and
-            // its ticked child are both added as separate entries.
-            foreach (TreeNode node in parentNode == null ? treeViewSourceFolders.Nodes : parentNode.Nodes)
-            {
-                if (node.Checked)
-                {
-                    txtSourceFolders.Add(node.FullPath);
-                }
-                AddCheckedNodes(node, txtSourceFolders);
-            }
         }
 
         private static void CheckSubNodes(TreeNode parentNode)
