@@ -75,6 +75,8 @@ namespace AlteTia
                 CreateGlobalNotes();
             if (Settings.Instance.Archive_IsEnabled && license.HasRightsToModule(ModulesEnum.ArchiveModule))
                 ArchiveModule.ArchiveNow();
+            if (Settings.Instance.Backup_IsEnabled && license.HasRightsToModule(ModulesEnum.ArchiveModule))
+                BackupModule.BackupNow();
         }
         private void TalriRia_Shutdown(object sender, System.EventArgs e)
         {

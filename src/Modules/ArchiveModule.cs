@@ -57,7 +57,7 @@ namespace AlteTia.Modules
             }
         }
 
-        private static MAPIFolder FindFolder(Folders folders, string name)
+        internal static MAPIFolder FindFolder(Folders folders, string name)
         {
             foreach (MAPIFolder folder in folders)
             {
