@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using AlteTia.Forms;
 using AlteTia.Modules;
+using Microsoft.Office.Interop.Outlook;
 using Xunit;
 
 namespace AlteTia.Tests
@@ -24,6 +25,8 @@ namespace AlteTia.Tests
             Settings s = Settings.Instance;
             var saved = (s.Backup_SourceFolders, s.Backup_TargetFolder, s.Backup_MoveOlderThan, s.Backup_IsEnabled);
             string target = Path.Combine(Path.GetTempPath(), "backup-" + Guid.NewGuid());
+            // Other tests may have moved mail away (the archive), so the older mail is counted here.
+            var older = new[] { outlook.Folder("Mailbox", "Inbox"), outlook.Folder("Mailbox", "Inbox", "Projects") }.SelectMany(f => f.Items.OfType<MailItem>()).Where(m => m.ReceivedTime < DateTime.Now.AddDays(-30)).Select(m => m.Subject + ".msg").OrderBy(n => n).ToList();
             try
             {
                 outlook.Ui(() =>
@@ -49,8 +52,9 @@ namespace AlteTia.Tests
                     }
                 });
                 Assert.Equal(@"Mailbox\Inbox,Mailbox\Inbox\Projects", s.Backup_SourceFolders);
-                Assert.Equal(new[] { "Newsletter.msg", "Old kickoff notes.msg", "Quarterly report.msg" }, Directory.GetFiles(target).Select(Path.GetFileName).OrderBy(n => n));
-                Assert.Equal(3, outlook.Folder("Mailbox", "Inbox").Items.Count);
+                Assert.Equal(older, Directory.GetFiles(target).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Contains("Newsletter.msg", older);
+                Assert.Contains(outlook.Folder("Mailbox", "Inbox").Items.OfType<MailItem>(), m => m.Subject == "Newsletter");
             }
             finally
             {
