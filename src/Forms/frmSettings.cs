@@ -252,6 +252,7 @@ namespace AlteTia.Forms
             int index = lstBoxPasswords.SelectedIndex;
             Settings.Instance.PassNames.RemoveAt(index);
             Settings.Instance.PassValues.RemoveAt(index);
+            Settings.Instance.Save();
             LoadSettings();
         }
 
