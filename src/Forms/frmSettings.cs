@@ -3,6 +3,7 @@ using AlteTia.Licensing;
 using AlteTia.Modules;
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
@@ -181,6 +182,8 @@ namespace AlteTia.Forms
                             string passName = fields[0];
                             string passValue = CryptoHelper.EncryptString(fields[1]);
                             Settings setting = Settings.Instance;
+                            setting.PassNames = setting.PassNames ?? new StringCollection();
+                            setting.PassValues = setting.PassValues ?? new StringCollection();
                             if (!setting.PassNames.Contains(passName))
                             {
                                 setting.PassNames.Add(passName);
