@@ -20,19 +20,19 @@ namespace OutlookStandIn
         public static void Main(string[] args)
         {
             var application = LoadMailbox(args.Length > 0 ? args[0] : "mailbox.json");
-            var window = Open(application, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AlteTia.dll"), out var addIn);
-            window.FormClosed += (s, e) => addIn.Unload();
-            System.Windows.Forms.Application.Run(window);
+            System.Windows.Forms.Application.Run(Open(application, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AlteTia.dll"), out _));
         }
 
-        /// <summary>The explorer window with the add-in loaded and its ribbon built.</summary>
+        /// <summary>The explorer window with the add-in loaded and its ribbon built; closing it shuts the add-in down.</summary>
         public static ExplorerWindow Open(Application application, string addInPath, out AddInBase addIn)
         {
             // An Outlook profile holds the user's signature folder under the roaming application data.
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Microsoft", "Signatures"));
             var window = new ExplorerWindow(application);
-            addIn = LoadAddIn(application, addInPath);
-            window.AttachRibbon(addIn.RequestRibbon());
+            var loaded = LoadAddIn(application, addInPath);
+            window.AttachRibbon(loaded.RequestRibbon());
+            window.FormClosed += (s, e) => loaded.Unload();
+            addIn = loaded;
             return window;
         }
 
@@ -44,8 +44,6 @@ namespace OutlookStandIn
             addIn.Load();
             return addIn;
         }
-
-        public static void Unload(AddInBase addIn) => addIn.Unload();
 
         /// <summary>
         /// {"stores": [{"name", "folders": [{"name", "type": "mail|note|appointment", "default": "olFolderInbox",
