@@ -116,15 +116,29 @@ namespace Microsoft.Office.Tools
             Control = control;
             Title = title;
             Window = window;
-            Width = 300;
-            Height = 200;
+            width = 300;
+            height = 200;
         }
 
         public UserControl Control { get; }
         public string Title { get; }
         public object Window { get; }
-        public int Width { get; set; }
-        public int Height { get; set; }
+        private readonly Splitter splitter = new Splitter();
+        private int width;
+        private int height;
+
+        /// <summary>The pane's size across its edge; the user changes it by dragging the splitter.</summary>
+        public int Width
+        {
+            get { return visible && splitter.Dock != DockStyle.Top && splitter.Dock != DockStyle.Bottom ? Control.Width : width; }
+            set { width = value; Control.Width = value; }
+        }
+
+        public int Height
+        {
+            get { return visible && (splitter.Dock == DockStyle.Top || splitter.Dock == DockStyle.Bottom) ? Control.Height : height; }
+            set { height = value; Control.Height = value; }
+        }
         public event EventHandler VisibleChanged;
         public event EventHandler DockPositionChanged;
 
@@ -158,17 +172,31 @@ namespace Microsoft.Office.Tools
             var window = (Control)Window;
             if (window == null)
                 return;
+            if (Control.Parent == window)
+            {
+                if (splitter.Dock == DockStyle.Top || splitter.Dock == DockStyle.Bottom)
+                    height = Control.Height;
+                else
+                    width = Control.Width;
+            }
             Control.Dock = dockPosition == MsoCTPDockPosition.msoCTPDockPositionBottom ? DockStyle.Bottom
                 : dockPosition == MsoCTPDockPosition.msoCTPDockPositionTop ? DockStyle.Top
                 : dockPosition == MsoCTPDockPosition.msoCTPDockPositionLeft ? DockStyle.Left : DockStyle.Right;
+            splitter.Dock = Control.Dock;
             if (Control.Dock == DockStyle.Top || Control.Dock == DockStyle.Bottom)
-                Control.Height = Height;
+                Control.Height = height;
             else
-                Control.Width = Width;
+                Control.Width = width;
             if (visible && Control.Parent != window)
+            {
+                window.Controls.Add(splitter);
                 window.Controls.Add(Control);
+            }
             else if (!visible && Control.Parent == window)
+            {
                 window.Controls.Remove(Control);
+                window.Controls.Remove(splitter);
+            }
         }
     }
 
