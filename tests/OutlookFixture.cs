@@ -131,6 +131,14 @@ namespace AlteTia.Tests
         /// <summary>Closes every dialog with OK.</summary>
         public static List<string> Ok(System.Action step) => Answer(step, form => form.DialogResult = DialogResult.OK);
 
+        /// <summary>Runs the step on the UI thread's next timer tick, once the messages before it are handled.</summary>
+        public static void Later(System.Action step)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) => { timer.Dispose(); step(); };
+            timer.Start();
+        }
+
         public static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).First();
 
         /// <summary>The caption and the texts a dialog shows (a message box's message included).</summary>

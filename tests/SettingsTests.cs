@@ -80,7 +80,7 @@ namespace AlteTia.Tests
         }
 
         [Fact]
-        public void ANewPasswordIsRefusedWithoutNameOrWithATakenNameAMismatchOrNoPassword() => WithSettings(_ =>
+        public void ANewPasswordIsRefusedWithoutNameOrWithATakenNameAMismatchOrNoPasswordAndTheDialogStaysOpen() => WithSettings(_ =>
         {
             Settings.Instance.PassNames = new StringCollection { "bank" };
             var cases = new[]
@@ -89,18 +89,34 @@ namespace AlteTia.Tests
                 new[] { "bank", "a", "a", Resources.PasswordNameAlreadyExists },
                 new[] { "office", "a", "b", Resources.PasswordDoesNotMatch },
                 new[] { "office", "", "", Resources.PasswordCannotBeEmpty },
+                new[] { "office", "a", "a", null },
             };
             foreach (var c in cases)
                 using (var form = new frmNewPassword())
                 {
-                    Dialogs.Find<TextBox>(form, "txtPasswordName").Text = c[0];
-                    Dialogs.Find<TextBox>(form, "txtPassword").Text = c[1];
-                    Dialogs.Find<TextBox>(form, "txtRepeatPassword").Text = c[2];
-                    Click(form, "btnOK_Click");
-                    Assert.Equal(DialogResult.None, form.DialogResult);
-                    Assert.Equal(c[3], Dialogs.Find<Label>(form, "lblWarning").Text);
+                    string warning = null;
+                    var result = DialogResult.None;
+                    Dialogs.Answer(() => result = form.ShowDialog(), f =>
+                    {
+                        Dialogs.Find<TextBox>(f, "txtPasswordName").Text = c[0];
+                        Dialogs.Find<TextBox>(f, "txtPassword").Text = c[1];
+                        Dialogs.Find<TextBox>(f, "txtRepeatPassword").Text = c[2];
+                        Dialogs.Find<Button>(f, "btnOK").PerformClick();
+                        // a refused dialog is still open a moment later, showing its warning
+                        Dialogs.Later(() =>
+                        {
+                            if (!f.Visible)
+                                return;
+                            warning = Dialogs.Find<Label>(f, "lblWarning").Text;
+                            Dialogs.Find<Button>(f, "btnCancel").PerformClick();
+                        });
+                    });
+                    Assert.Equal(c[3], warning);
+                    Assert.Equal(c[3] == null ? DialogResult.OK : DialogResult.Cancel, result);
                 }
-            Assert.Equal(new[] { "bank" }, Settings.Instance.PassNames.Cast<string>());
+            Settings.Instance.Load();
+            Assert.Equal(new[] { "bank", "office" }, Settings.Instance.PassNames.Cast<string>());
+            Assert.Equal("a", CryptoHelper.DecryptString(Settings.Instance.PassValues.Cast<string>().Last()));
         });
 
         [Fact]

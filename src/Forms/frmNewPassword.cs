@@ -64,6 +64,7 @@ namespace AlteTia.Forms
                     Settings.Instance.PassValues = new StringCollection();
                 Settings.Instance.PassValues.Add(HashedPassword);
                 Settings.Instance.Save();
+                DialogResult = DialogResult.OK;
             }
             else
             {
@@ -193,7 +194,6 @@ namespace AlteTia.Forms
             // 
             // btnOK
             // 
-            btnOK.DialogResult = DialogResult.OK;
             btnOK.ImeMode = ImeMode.NoControl;
             btnOK.Location = new Point(108, 117);
             btnOK.Name = "btnOK";
