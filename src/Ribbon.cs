@@ -285,6 +285,7 @@ namespace AlteTia
             {
                 RibbonExplorer ribbonExplorer = new RibbonExplorer();
                 ribbonExplorer.chkAutoAttachment_Click(pressed);
+                ribbon.InvalidateControl("lblAutoAttachmentFile");
             }
             if (control.Id == "chkNotesEnableOnStart")
             {

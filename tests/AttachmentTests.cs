@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AlteTia.Forms;
 using AlteTia.Modules;
@@ -37,12 +38,27 @@ namespace AlteTia.Tests
         private bool Sent(MailItem mail) => outlook.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderSentMail).Items.Cast<object>().Contains(mail);
 
         [Fact]
-        public void NewMailGetsTheAutoAttachment()
+        public void NewMailGetsTheAutoAttachmentSwitchedOnInTheSettingsOrTheRibbon()
         {
-            Settings.Instance.AutoAttachment_fileName = report;
-            Settings.Instance.AutoAttachment_isEnabled = true;
             try
             {
+                // ticking "Włącz" with no file chosen asks for the file, then stays on
+                outlook.Ui(() =>
+                {
+                    using (var form = new frmSettings())
+                        Dialogs.Answer(() => Dialogs.Find<CheckBox>(form, "chkBoxAutoAttachment").Checked = true, Choose(report));
+                });
+                Settings.Instance.Load();
+                Assert.True(Settings.Instance.AutoAttachment_isEnabled);
+                Assert.Equal(report, Settings.Instance.AutoAttachment_fileName);
+
+                Settings.Instance.AutoAttachment_isEnabled = false;
+                Settings.Instance.AutoAttachment_fileName = null;
+                var check = outlook.Ui(() => (CheckBox)outlook.Window.RibbonBar.Controls.Find("chkAutoAttachmentEnabled", true).First());
+                outlook.Ui(() => Dialogs.Answer(() => typeof(CheckBox).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(check, new object[] { System.EventArgs.Empty }), Choose(report)));
+                Assert.True(check.Checked);
+                Assert.EndsWith("report.txt", outlook.Ui(() => outlook.Window.RibbonBar.Controls.Find("lblAutoAttachmentFile", true).First().Text));
+
                 var (mail, window) = Compose("");
                 Assert.Equal(new[] { "report.txt" }, mail.Attachments.Cast<Attachment>().Select(a => a.FileName));
                 outlook.Ui(() => window.Close());
@@ -51,8 +67,16 @@ namespace AlteTia.Tests
             {
                 Settings.Instance.AutoAttachment_isEnabled = false;
                 Settings.Instance.AutoAttachment_fileName = null;
+                Settings.Instance.Save();
             }
         }
+
+        /// <summary>Answers Mono's file dialog as a user does: the path typed into its file name box, then Open.</summary>
+        private static System.Action<Form> Choose(string path) => dialog =>
+        {
+            dialog.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+            dialog.AcceptButton.PerformClick();
+        };
 
         [Fact]
         public void ProtectedAttachmentIsAZipThatOpensWithItsPasswordAndSendsOutside()

@@ -211,12 +211,12 @@ namespace AlteTia.Forms
 
         private void chkBoxAutoAttachment_CheckedChanged(object sender, EventArgs e)
         {
+            Settings.Instance.AutoAttachment_isEnabled = chkBoxAutoAttachment.Checked;
             if (string.IsNullOrEmpty(Settings.Instance.AutoAttachment_fileName))
             {
                 SelectFileForAutoAttachment();
             }
 
-            Settings.Instance.AutoAttachment_isEnabled = chkBoxAutoAttachment.Checked;
             Settings.Instance.Save();
         }
 
