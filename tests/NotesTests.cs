@@ -56,11 +56,20 @@ namespace AlteTia.Tests
             outlook.Ui(() => ((NotesPane)pane.Control).tbText.Text = "shopping list");
             Assert.Equal("shopping list", note.Body);
             outlook.Ui(() => typeof(NotepadPane).GetMethod("RefreshView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(notepad, null));
-            Assert.Equal("shopping l", ((ListView)notepad.Controls.Find("lvNotes", true).First()).Items[0].Text);
+            var list = (ListView)notepad.Controls.Find("lvNotes", true).First();
+            Assert.Equal("shopping l", list.Items[0].Text);
+            // deleted from the list while its pane is open, the note doesn't come back when typed on
+            outlook.Ui(() =>
+            {
+                ((TabControl)notepad.Parent.Parent).SelectedIndex = 1;
+                list.Items[0].Selected = true;
+                ((ToolStripMenuItem)typeof(NotepadPane).GetField("remoteNoteToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(notepad)).PerformClick();
+                ((NotesPane)pane.Control).tbText.Text = "milk";
+            });
+            Assert.DoesNotContain(note, NotesModule.GetAllNotesStatsWith(Globals.TalriRia._globalNoteRefIf + "_"));
             outlook.Ui(() =>
             {
                 pane.Visible = false;
-                note.Delete();
                 outlook.Click("btnToggleNote");
             });
             Assert.False(Globals.TalriRia.globalNotesTaskPane.Visible);

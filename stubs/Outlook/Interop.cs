@@ -235,6 +235,7 @@ namespace Microsoft.Office.Interop.Outlook
     public abstract class OutlookItem
     {
         private static int lastId;
+        private bool deleted;
 
         protected OutlookItem(Application application, MAPIFolder parent)
         {
@@ -258,13 +259,14 @@ namespace Microsoft.Office.Interop.Outlook
             LastModificationTime = DateTime.Now;
             if (Parent == null)
                 Parent = Application.Session.GetDefaultFolder(HomeFolder);
-            if (!Parent.Items.List.Contains(this))
+            if (!deleted && !Parent.Items.List.Contains(this))
                 Parent.Items.List.Add(this);
             Windows.ItemChanged(this);
         }
 
         public void Delete()
         {
+            deleted = true;
             Parent?.Items.List.Remove(this);
             Windows.ItemChanged(this);
         }
