@@ -378,12 +378,8 @@ namespace AlteTia
         {
             if (!Settings.Instance.SilentStart)
             {
-                var splashscreenThread = new System.Threading.Thread(new System.Threading.ThreadStart(() =>
-                {
-                    SplashScreenForm ssf = new SplashScreenForm();
-                    ssf.ShowDialog();
-                }));
-                splashscreenThread.Start();
+                SplashScreenForm ssf = new SplashScreenForm();
+                ssf.Show();
             }
         }
         private void MailItem_AttachmentAdd(Attachment Attachment)

@@ -33,7 +33,7 @@ namespace AlteTia.Tests
                 Application = Host.LoadMailbox(Path.Combine(Bin, "mailbox.json"));
                 Window = Host.Open(Application, Path.Combine(Bin, "AlteTia.dll"), out var addIn);
                 AddIn = addIn;
-                Window.Shown += (s, e) => ready.Set();
+                ready.Set();
                 System.Windows.Forms.Application.Run(Window);
             });
             thread.SetApartmentState(ApartmentState.STA);

@@ -18,8 +18,9 @@ namespace AlteTia.Forms
 
         private void NgForm_Shown(object sender, EventArgs e)
         {
-            Thread.Sleep(5000);
-            Close();
+            var timer = new System.Windows.Forms.Timer { Interval = 5000 };
+            timer.Tick += (s, a) => { timer.Dispose(); Dispose(); };
+            timer.Start();
         }
 
         protected override void Dispose(bool disposing)

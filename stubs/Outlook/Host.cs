@@ -29,6 +29,8 @@ namespace OutlookStandIn
             // An Outlook profile holds the user's signature folder under the roaming application data.
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Microsoft", "Signatures"));
             var window = new ExplorerWindow(application);
+            // Outlook's explorer window is up when the add-ins start.
+            window.Show();
             var loaded = LoadAddIn(application, addInPath);
             window.AttachRibbon(loaded.RequestRibbon());
             window.FormClosed += (s, e) => loaded.Unload();
