@@ -98,6 +98,7 @@ namespace AlteTia.Tests
                 zip.SaveAsFile(saved);
                 using (var archive = ZipFile.Read(saved))
                 {
+                    Assert.Equal(EncryptionAlgorithm.WinZipAes256, archive["report.txt"].Encryption);
                     Assert.Throws<BadPasswordException>(() => archive["report.txt"].Extract(Stream.Null));
                     var text = new MemoryStream();
                     archive["report.txt"].ExtractWithPassword(text, "s3cret");

@@ -21,6 +21,7 @@ namespace AlteTia.Helpers
                     if (!String.IsNullOrEmpty(password))
                     {
                         zip.Password = password;
+                        zip.Encryption = EncryptionAlgorithm.WinZipAes256;
                     }
                     zip.AddFile(fullAttachmentPath, "");
                     zip.Save(fullAttachmentArchivePath);
@@ -31,6 +32,10 @@ namespace AlteTia.Helpers
             catch
             {
                 return String.Empty;
+            }
+            finally
+            {
+                File.Delete(fullAttachmentPath);
             }
         }
     }
