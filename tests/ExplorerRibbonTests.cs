@@ -30,6 +30,7 @@ namespace AlteTia.Tests
             bool keptLocalTemplate = Directory.Exists(localTemplate);
             Directory.CreateDirectory(template);
             File.WriteAllText(Path.Combine(template, "xunit-signature.htm"), "<p>{NAME}, {PHONE}</p>");
+            File.WriteAllText(Path.Combine(template, "xunit-signature.txt"), "{NAME}\n{PHONE}");
             try
             {
                 Form signatures = null;
@@ -52,6 +53,7 @@ namespace AlteTia.Tests
                 }));
                 Assert.Contains(outlook.Ui(() => string.Format(Properties.Resources.Signature_successMessage, 1, 1)), texts.Last());
                 Assert.Equal("<p>Anna Nowak, 123</p>", File.ReadAllText(signature));
+                Assert.Equal("Anna Nowak\n123", File.ReadAllText(Path.ChangeExtension(signature, ".txt")));
                 outlook.Ui(() =>
                 {
                     using (var form = new SignatureSettingsForm())
@@ -65,6 +67,7 @@ namespace AlteTia.Tests
             {
                 Directory.Delete(template, true);
                 File.Delete(signature);
+                File.Delete(Path.ChangeExtension(signature, ".txt"));
                 if (keptSettings == null)
                     File.Delete(settingFile);
                 else

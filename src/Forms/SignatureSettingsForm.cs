@@ -183,30 +183,33 @@ namespace AlteTia.Forms
                 {
                     throw new Exception(Resources.Signature_NoFilesInSelDir);
                 }
-                templateFileName = Path.GetFileName(templateFiles[0]);
-                templateFileFullName = localSignatureTemplate + "\\" + templateFileName;
-                File.Copy(templatePath + "\\" + templateFileName, templateFileFullName, true);
-                string txt;
-                Encoding enc = Encoding.Default;
-                var builder = new StringBuilder(File.ReadAllText(templateFileFullName, Encoding.Default));
-
-                foreach (DataGridViewRow row in dgvSignatureVariables.Rows)
+                foreach (string templateFile in templateFiles)
                 {
-                    try
+                    templateFileName = Path.GetFileName(templateFile);
+                    templateFileFullName = localSignatureTemplate + "\\" + templateFileName;
+                    File.Copy(templatePath + "\\" + templateFileName, templateFileFullName, true);
+                    string txt;
+                    Encoding enc = Encoding.Default;
+                    var builder = new StringBuilder(File.ReadAllText(templateFileFullName, Encoding.Default));
+
+                    foreach (DataGridViewRow row in dgvSignatureVariables.Rows)
                     {
-                        if (row.Cells.Count >= 2 && row.Cells[0].Value != null && row.Cells[1].Value != null)
+                        try
                         {
-                            builder.Replace(row.Cells[0].Value.ToString(), row.Cells[1].Value.ToString());
+                            if (row.Cells.Count >= 2 && row.Cells[0].Value != null && row.Cells[1].Value != null)
+                            {
+                                builder.Replace(row.Cells[0].Value.ToString(), row.Cells[1].Value.ToString());
+                            }
+                        }
+                        catch (Exception)
+                        {
+
                         }
                     }
-                    catch (Exception)
-                    {
+                    txt = builder.ToString();
 
-                    }
+                    File.WriteAllText(templateFileFullName, txt, enc);
                 }
-                txt = builder.ToString();
-
-                File.WriteAllText(templateFileFullName, txt, enc);
 
                 // Copy files to AppData Roaming signature Templates
                 CopyFilesRecursively(localSignatureTemplate, userSignatureDir);
