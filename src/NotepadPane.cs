@@ -49,7 +49,7 @@ public partial class NotepadPane : UserControl
 
     private void lvNotes_DoubleClick(object sender, EventArgs e)
     {
-        int i = this.lvNotes.SelectedIndices[0];
+        int i = this.lvNotes.SelectedIndices.Count > 0 ? this.lvNotes.SelectedIndices[0] : -1;
         if (list != null && i >= 0 && i < list.Count) list[i].Display();
     }
 
@@ -61,8 +61,11 @@ public partial class NotepadPane : UserControl
     {
         if (e.Button == MouseButtons.Right)
         {
-            // Reloads first, so the indices the menu actions use match the current notes.
+            // Reloads first, so the indices the menu actions use match the current notes; the reload
+            // drops the selection, so the note under the pointer is selected again.
             RefreshView();
+            ListViewItem clicked = lvNotes.GetItemAt(e.X, e.Y);
+            if (clicked != null) clicked.Selected = true;
             contextMenuStrip1.Show(Cursor.Position);
         }
     }

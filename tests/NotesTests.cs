@@ -22,6 +22,8 @@ namespace AlteTia.Tests
 
         private static void Click(Control control, string name) => ((Button)control.Controls.Find(name, true).First()).PerformClick();
 
+        private static void Raise(Control control, string handler, EventArgs args) => typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
+
         [Fact]
         public void NoteAddedFromTheMailsMenuShowsOnSelectionAndSavesAndDeletes()
         {
@@ -58,13 +60,18 @@ namespace AlteTia.Tests
             outlook.Ui(() => typeof(NotepadPane).GetMethod("RefreshView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(notepad, null));
             var list = (ListView)notepad.Controls.Find("lvNotes", true).First();
             Assert.Equal("shopping l", list.Items[0].Text);
-            // deleted from the list while its pane is open, the note doesn't come back when typed on
+            // deleted from the list's right-click menu while its pane is open, the note doesn't come back when typed on
             outlook.Ui(() =>
             {
                 ((TabControl)notepad.Parent.Parent).SelectedIndex = 1;
                 list.Items[0].Selected = true;
+                var at = list.GetItemRect(0);
+                Raise(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, at.X + 2, at.Y + 2, 0));
                 ((ToolStripMenuItem)typeof(NotepadPane).GetField("remoteNoteToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(notepad)).PerformClick();
+                ((ContextMenuStrip)typeof(NotepadPane).GetField("contextMenuStrip1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(notepad)).Close();
                 ((NotesPane)pane.Control).tbText.Text = "milk";
+                // a double-click with no note selected opens nothing
+                Raise(list, "OnDoubleClick", EventArgs.Empty);
             });
             Assert.DoesNotContain(note, NotesModule.GetAllNotesStatsWith(Globals.TalriRia._globalNoteRefIf + "_"));
             outlook.Ui(() =>
