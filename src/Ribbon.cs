@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -252,8 +251,7 @@ namespace AlteTia
                         {
                             if (!string.IsNullOrEmpty(propReferenceId.Value))
                             {
-                                Thread findMailThread = new Thread(ShowMailFromRefId);
-                                findMailThread.Start(propReferenceId.Value);
+                                ShowMailFromRefId(propReferenceId.Value);
                             }
                         }
                         else

@@ -1,8 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using AlteTia.Modules;
 using Microsoft.Office.Interop.Outlook;
@@ -88,12 +86,9 @@ namespace AlteTia.Tests
             var mail = outlook.Mail("Newsletter");
             var note = outlook.Ui(() => NotesModule.AddNewNote(NotesModule.CreateReferenceId(mail)));
             outlook.Select(outlook.Folder("Mailbox", "Notes", "JaldaRexNotes"), note);
-            outlook.Ui(() => outlook.Window.ContextMenuFor(note).Items["findMailMenuItem"].PerformClick());
-            var waited = Stopwatch.StartNew();
-            while (outlook.Ui(() => mail.GetInspector.Window) == null && waited.ElapsedMilliseconds < 10000)
-                Thread.Sleep(100);
             outlook.Ui(() =>
             {
+                outlook.Window.ContextMenuFor(note).Items["findMailMenuItem"].PerformClick();
                 Assert.NotNull(mail.GetInspector.Window);
                 mail.GetInspector.Window.FindForm().Close();
                 note.Delete();
