@@ -284,6 +284,7 @@ namespace AlteTia
                 RibbonExplorer ribbonExplorer = new RibbonExplorer();
                 ribbonExplorer.chkAutoAttachment_Click(pressed);
                 ribbon.InvalidateControl("lblAutoAttachmentFile");
+                ribbon.InvalidateControl("chkAutoAttachmentEnabled");
             }
             if (control.Id == "chkNotesEnableOnStart")
             {

@@ -108,7 +108,7 @@ namespace AlteTia
             {
                 SelectFileForAutoAttachment();
             }
-            Settings.Instance.AutoAttachment_isEnabled = pressed;
+            Settings.Instance.AutoAttachment_isEnabled = pressed && !string.IsNullOrEmpty(Settings.Instance.AutoAttachment_fileName);
             Settings.Instance.Save();
             LoadSettingsToRibbon();
         }
