@@ -121,9 +121,9 @@ namespace AlteTia.Forms
             }
 
             CultureInfo currentCulture = Thread.CurrentThread.CurrentUICulture;
-            if (String.IsNullOrEmpty(Settings.Instance.Lang) && supportedLanguages.Keys.Any(x => x == currentCulture.Name))
+            if (String.IsNullOrEmpty(Settings.Instance.Lang) && supportedLanguages.Keys.Any(x => x == currentCulture.TwoLetterISOLanguageName))
             {
-                Settings.Instance.Lang = currentCulture.Name;
+                Settings.Instance.Lang = currentCulture.TwoLetterISOLanguageName;
             }
 
             if (supportedLanguages.Keys.Any(x => x == Settings.Instance.Lang))
