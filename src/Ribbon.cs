@@ -144,8 +144,8 @@ namespace AlteTia
             else
                 if (control.Id == "btnSignatures")
             {
-                SignatureSettingsForm signatureSettingsForm = new SignatureSettingsForm();
-                signatureSettingsForm.ShowDialog();
+                using (SignatureSettingsForm signatureSettingsForm = new SignatureSettingsForm())
+                    signatureSettingsForm.ShowDialog();
             }     
             else
                 if (control.Id =="btnToggleNote")
@@ -174,8 +174,8 @@ namespace AlteTia
             {
                 try
                 {
-                    BackupForm backupForm = new BackupForm();
-                    backupForm.ShowDialog();
+                    using (BackupForm backupForm = new BackupForm())
+                        backupForm.ShowDialog();
                 }
                 catch(System.Exception ex)
                 {
@@ -417,7 +417,7 @@ namespace AlteTia
 
             if (mailItem != null)
             {
-                ReminderForm reminderForm = new ReminderForm();
+                using ReminderForm reminderForm = new ReminderForm();
 
                 //set defaults
                 reminderForm.dtFrom.Value = DateTime.Now;

@@ -134,12 +134,13 @@ namespace AlteTia
 
         private void SelectFileForAutoAttachment()
         {
-            OpenFileDialog ofd = new OpenFileDialog();
-
-            if (ofd.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog ofd = new OpenFileDialog())
             {
-                Settings.Instance.AutoAttachment_fileName = ofd.FileName;
-                Settings.Instance.Save();
+                if (ofd.ShowDialog() == DialogResult.OK)
+                {
+                    Settings.Instance.AutoAttachment_fileName = ofd.FileName;
+                    Settings.Instance.Save();
+                }
             }
         }
 
@@ -155,8 +156,8 @@ namespace AlteTia
 
         public void btnSettings_Click(object sender, RibbonControlEventArgs e)
         {
-            Forms.frmSettings frmSettings = new Forms.frmSettings();
-            frmSettings.ShowDialog();
+            using (Forms.frmSettings frmSettings = new Forms.frmSettings())
+                frmSettings.ShowDialog();
             LoadSettingsToRibbon();
         }
 
@@ -164,8 +165,8 @@ namespace AlteTia
         {
             try
             {
-                frmArchive frm = new frmArchive();
-                frm.ShowDialog();
+                using (frmArchive frm = new frmArchive())
+                    frm.ShowDialog();
             }
             catch (Exception ex)
             {

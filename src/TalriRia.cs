@@ -394,7 +394,7 @@ namespace AlteTia
                 bool isProtectionAttachments = license.HasRightsToModule(ModulesEnum.ProtectedAttachmentModule) && Settings.Instance.ProtectedAttachment_isEnabled;
                 if (isProtectionAttachments && Attachment.FileName != "")
                 {
-                    FormPassword frmPassword = new FormPassword();
+                    using FormPassword frmPassword = new FormPassword();
                     if (frmPassword.ShowDialog() == DialogResult.OK)
                     {
                         string fnConn = Zipper.ZipAndProtectAttachment(Attachment, frmPassword.Password);
