@@ -144,8 +144,8 @@ namespace AlteTia
             else
                 if (control.Id == "btnSignatures")
             {
-                using (SignatureSettingsForm signatureSettingsForm = new SignatureSettingsForm())
-                    signatureSettingsForm.ShowDialog();
+                using SignatureSettingsForm signatureSettingsForm = new SignatureSettingsForm();
+                signatureSettingsForm.ShowDialog();
             }     
             else
                 if (control.Id =="btnToggleNote")
@@ -174,8 +174,8 @@ namespace AlteTia
             {
                 try
                 {
-                    using (BackupForm backupForm = new BackupForm())
-                        backupForm.ShowDialog();
+                    using BackupForm backupForm = new BackupForm();
+                    backupForm.ShowDialog();
                 }
                 catch(System.Exception ex)
                 {

@@ -134,13 +134,12 @@ namespace AlteTia
 
         private void SelectFileForAutoAttachment()
         {
-            using (OpenFileDialog ofd = new OpenFileDialog())
+            using OpenFileDialog ofd = new OpenFileDialog();
+
+            if (ofd.ShowDialog() == DialogResult.OK)
             {
-                if (ofd.ShowDialog() == DialogResult.OK)
-                {
-                    Settings.Instance.AutoAttachment_fileName = ofd.FileName;
-                    Settings.Instance.Save();
-                }
+                Settings.Instance.AutoAttachment_fileName = ofd.FileName;
+                Settings.Instance.Save();
             }
         }
 
@@ -156,8 +155,8 @@ namespace AlteTia
 
         public void btnSettings_Click(object sender, RibbonControlEventArgs e)
         {
-            using (Forms.frmSettings frmSettings = new Forms.frmSettings())
-                frmSettings.ShowDialog();
+            using Forms.frmSettings frmSettings = new Forms.frmSettings();
+            frmSettings.ShowDialog();
             LoadSettingsToRibbon();
         }
 
@@ -165,8 +164,8 @@ namespace AlteTia
         {
             try
             {
-                using (frmArchive frm = new frmArchive())
-                    frm.ShowDialog();
+                using frmArchive frm = new frmArchive();
+                frm.ShowDialog();
             }
             catch (Exception ex)
             {

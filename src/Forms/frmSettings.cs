@@ -233,8 +233,8 @@ namespace AlteTia.Forms
 
         private void btnAddPassword_Click(object sender, EventArgs e)
         {
-            using (frmNewPassword newPassword = new frmNewPassword())
-                newPassword.ShowDialog();
+            using frmNewPassword newPassword = new frmNewPassword();
+            newPassword.ShowDialog();
             LoadSettings();
         }
 
