@@ -26,14 +26,14 @@ public partial class NotepadPane : UserControl
         InitializeComponent();
         RefreshView();
         addNoteToolStripMenuItem.Text = Properties.Resources.AddNoteMenuItem;
-        remoteNoteToolStripMenuItem.Text = Properties.Resources.NotesPane_DeleteNote;
+        removeNoteToolStripMenuItem.Text = Properties.Resources.NotesPane_DeleteNote;
     }
 
     private void RefreshView()
     {
         lvNotes.Items.Clear();
 
-        list = NotesModule.GetAllNotesStatsWith($"{Globals.TalriRia._globalNoteRefIf}_");
+        list = NotesModule.GetAllNotesStartingWith($"{Globals.TalriRia._globalNoteRefId}_");
         list = list.OrderByDescending(o => o.LastModificationTime).ToList();
 
         foreach (NoteItem item in list)
@@ -75,7 +75,7 @@ public partial class NotepadPane : UserControl
         // The id is the global prefix, an underscore and the local time as yyyyMMddHHmmss, so
         // RefreshView's prefix filter picks the new note up; its pane in NoteGlobalPanes is then
         // shown.
-        Globals.TalriRia.NoteGlobalPanes[(NoteItem)NotesModule.AddNewNote($"{Globals.TalriRia._globalNoteRefIf}_{System.DateTime.Now.ToString(@"yyyyMMddHHmmss")}")].Visible = true;
+        Globals.TalriRia.NoteGlobalPanes[NotesModule.AddNewNote($"{Globals.TalriRia._globalNoteRefId}_{System.DateTime.Now.ToString(@"yyyyMMddHHmmss")}")].Visible = true;
         RefreshView();
     }
 
@@ -92,7 +92,7 @@ public partial class NotepadPane : UserControl
         }
     }
 
-    private void remoteNoteToolStripMenuItem_Click(object sender, EventArgs e)
+    private void removeNoteToolStripMenuItem_Click(object sender, EventArgs e)
     {
         // The menu item reuses the Delete key path, so both act on the first selected note.
         lvNotes_KeyDown(sender, new KeyEventArgs(Keys.Delete));

@@ -31,7 +31,7 @@ namespace AlteTia
         internal Microsoft.Office.Interop.Outlook.Application Application;
         internal Microsoft.Office.Tools.CustomTaskPaneCollection CustomTaskPanes;
         private Dictionary<Inspector, InspectorWrapper> inspectorWrappersValue;
-        internal string _globalNoteRefIf;
+        internal string _globalNoteRefId;
         private object missing;
         private static readonly ILog log;
         private Licensing.License license;
@@ -242,10 +242,10 @@ namespace AlteTia
             MultiPane tabs = new MultiPane();
             NotesPane pageGlobal = new NotesPane(null,true);
             pageGlobal.Dock = DockStyle.Fill;
-            var note = NotesModule.GetNoteByRefId(_globalNoteRefIf);
+            var note = NotesModule.GetNoteByRefId(_globalNoteRefId);
             if (note == null)
             {
-                note = NotesModule.AddNewNote(_globalNoteRefIf);
+                note = NotesModule.AddNewNote(_globalNoteRefId);
             }
             pageGlobal.tbText.Text = note.Body;
             pageGlobal.tbText.TextChanged += (object sender, EventArgs e) =>
@@ -462,7 +462,7 @@ namespace AlteTia
             : base(factory, serviceProvider, "AddIn", "ThisAddIn")
         {
             this.inspectorWrappersValue = new Dictionary<Inspector, InspectorWrapper>();
-            this._globalNoteRefIf = "NGSole1d3deeaffd74796a366d868226ae9a6";
+            this._globalNoteRefId = "NGSole1d3deeaffd74796a366d868226ae9a6";
             this.missing = Type.Missing;
 
             Globals.Factory = factory;

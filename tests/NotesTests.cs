@@ -50,7 +50,7 @@ namespace AlteTia.Tests
             var notepad = ((Control)Globals.TalriRia.globalNotesTaskPane.Control).Controls.Find("NotepadPane", true).OfType<NotepadPane>().Single();
             var field = typeof(NotepadPane).GetField("addNoteToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic);
             outlook.Ui(() => ((ToolStripMenuItem)field.GetValue(notepad)).PerformClick());
-            var note = NotesModule.GetAllNotesStatsWith(Globals.TalriRia._globalNoteRefIf + "_").OrderByDescending(n => n.LastModificationTime).First();
+            var note = NotesModule.GetAllNotesStartingWith(Globals.TalriRia._globalNoteRefId + "_").OrderByDescending(n => n.LastModificationTime).First();
             var pane = Globals.TalriRia.NoteGlobalPanes[note];
             Assert.True(pane.Visible);
             outlook.Ui(() => ((NotesPane)pane.Control).tbText.Text = "shopping list");
@@ -65,13 +65,13 @@ namespace AlteTia.Tests
                 list.Items[0].Selected = true;
                 var at = list.GetItemRect(0);
                 Raise(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, at.X + 2, at.Y + 2, 0));
-                ((ToolStripMenuItem)typeof(NotepadPane).GetField("remoteNoteToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(notepad)).PerformClick();
+                ((ToolStripMenuItem)typeof(NotepadPane).GetField("removeNoteToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(notepad)).PerformClick();
                 ((ContextMenuStrip)typeof(NotepadPane).GetField("contextMenuStrip1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(notepad)).Close();
                 ((NotesPane)pane.Control).tbText.Text = "milk";
                 // a double-click with no note selected opens nothing
                 Raise(list, "OnDoubleClick", EventArgs.Empty);
             });
-            Assert.DoesNotContain(note, NotesModule.GetAllNotesStatsWith(Globals.TalriRia._globalNoteRefIf + "_"));
+            Assert.DoesNotContain(note, NotesModule.GetAllNotesStartingWith(Globals.TalriRia._globalNoteRefId + "_"));
             outlook.Ui(() =>
             {
                 pane.Visible = false;

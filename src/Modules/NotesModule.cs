@@ -13,16 +13,16 @@ namespace AlteTia.Modules
         public static MAPIFolder GetStickyNotesFolder()
         {
             MAPIFolder stickyNotesFolder = null;
-            MAPIFolder inbox = Globals.TalriRia.Application.GetNamespace("MAPI").GetDefaultFolder(OlDefaultFolders.olFolderNotes);
+            MAPIFolder notesFolder = Globals.TalriRia.Application.GetNamespace("MAPI").GetDefaultFolder(OlDefaultFolders.olFolderNotes);
             try
             {
-                stickyNotesFolder = inbox.Folders[NotesModule.StickyNotesFolderName];
+                stickyNotesFolder = notesFolder.Folders[NotesModule.StickyNotesFolderName];
             }
             catch (Exception ee)
             {
                 try
                 {
-                    stickyNotesFolder = inbox.Folders.Add(StickyNotesFolderName, OlDefaultFolders.olFolderNotes);
+                    stickyNotesFolder = notesFolder.Folders.Add(StickyNotesFolderName, OlDefaultFolders.olFolderNotes);
                 }
                 catch (Exception e)
                 {
@@ -31,7 +31,7 @@ namespace AlteTia.Modules
                         eventLog.Source = "Application";
                         eventLog.WriteEntry(String.Format("TalriRia - GetStickyNotesFolder: {0}", e.Message), EventLogEntryType.Information, 101, 1);
                     }
-                    stickyNotesFolder = inbox;
+                    stickyNotesFolder = notesFolder;
                 }
             }
 
@@ -116,7 +116,7 @@ namespace AlteTia.Modules
             return null;
         }
 
-        public static List<NoteItem> GetAllNotesStatsWith(string referenceId)
+        public static List<NoteItem> GetAllNotesStartingWith(string referenceId)
         {
             List<NoteItem> notes = new List<NoteItem>();
             MAPIFolder stickyNotesFolder = GetStickyNotesFolder();
