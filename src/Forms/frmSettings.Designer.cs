@@ -130,7 +130,7 @@ namespace AlteTia.Forms
             this.lNotesEnableOnStart.Size = new System.Drawing.Size(89, 13);
             this.lNotesEnableOnStart.TabIndex = 6;
             this.lNotesEnableOnStart.Text = "Pokaż po starcie:";
-            this.lNotesEnableOnStart.Click += new System.EventHandler(this.label1_Click);
+            this.lNotesEnableOnStart.Click += new System.EventHandler(this.lNotesEnableOnStart_Click);
             // 
             // cbNotesEnableOnStart
             // 
@@ -142,7 +142,7 @@ namespace AlteTia.Forms
             this.cbNotesEnableOnStart.TabIndex = 5;
             this.cbNotesEnableOnStart.Text = "Włącz";
             this.cbNotesEnableOnStart.UseVisualStyleBackColor = true;
-            this.cbNotesEnableOnStart.CheckedChanged += new System.EventHandler(this.cbNotesEnableOnStar_CheckedChanged);
+            this.cbNotesEnableOnStart.CheckedChanged += new System.EventHandler(this.cbNotesEnableOnStart_CheckedChanged);
             // 
             // gbProtectAttachments
             // 

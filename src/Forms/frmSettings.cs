@@ -17,7 +17,7 @@ namespace AlteTia.Forms
 {
     public partial class frmSettings : Form
     {
-        private readonly string _defaultLangauge = "pl";
+        private readonly string _defaultLanguage = "pl";
 
         private readonly Dictionary<string, string> supportedLanguages =
             new Dictionary<string, string>
@@ -79,11 +79,9 @@ namespace AlteTia.Forms
             }
             tabPageAttachments.Enabled = l.HasRightsToModule(ModulesEnum.AutoAttachmentModule) && l.HasRightsToModule(ModulesEnum.ProtectedAttachmentModule);
             string fileName = Settings.Instance.AutoAttachment_fileName;
-            bool AutoAttachment_isEnabled = Settings.Instance.AutoAttachment_isEnabled;
-            bool ProtectedAttachment_isEnabled = Settings.Instance.ProtectedAttachment_isEnabled;
 
-            chkBoxAutoAttachment.Checked = AutoAttachment_isEnabled;
-            chkBoxProtectAttachments.Checked = ProtectedAttachment_isEnabled;
+            chkBoxAutoAttachment.Checked = Settings.Instance.AutoAttachment_isEnabled;
+            chkBoxProtectAttachments.Checked = Settings.Instance.ProtectedAttachment_isEnabled;
             cbNotesEnableOnStart.Checked = Settings.Instance.Notes_ShowOnStart;
             
             if (!string.IsNullOrEmpty(fileName))
@@ -133,7 +131,7 @@ namespace AlteTia.Forms
             }
             else
             {
-                var index = cbLanguages.Items.IndexOf(supportedLanguages[this._defaultLangauge]);
+                var index = cbLanguages.Items.IndexOf(supportedLanguages[this._defaultLanguage]);
                 cbLanguages.SelectedIndex = index;
             }
 
@@ -313,12 +311,12 @@ namespace AlteTia.Forms
 
         }
 
-        private void label1_Click(object sender, EventArgs e)
+        private void lNotesEnableOnStart_Click(object sender, EventArgs e)
         {
 
         }
 
-        private void cbNotesEnableOnStar_CheckedChanged(object sender, EventArgs e)
+        private void cbNotesEnableOnStart_CheckedChanged(object sender, EventArgs e)
         {
             Settings.Instance.Notes_ShowOnStart = cbNotesEnableOnStart.Checked;
             Settings.Instance.Save();
