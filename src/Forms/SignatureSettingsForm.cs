@@ -117,19 +117,19 @@ namespace AlteTia.Forms
             return true;
         }
 
-        private string GetSingaturesDirName()
+        private string GetSignaturesDirName()
         {
             string signDir = "Signatures";
             string version = Globals.TalriRia.Application.Version;
-            string tmp = "16.0";
+            string officeVersion = "16.0";
             string[] versionTable = version.Split('.');
             if (versionTable.Length >= 2)
             {
-                tmp = versionTable[0] + "." + versionTable[1];
+                officeVersion = versionTable[0] + "." + versionTable[1];
             }
             try
             {
-                using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Office\\" + tmp + "\\Common\\General"))
+                using (RegistryKey rk = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Office\\" + officeVersion + "\\Common\\General"))
                 {
                     if (rk != null)
                     {
@@ -155,7 +155,7 @@ namespace AlteTia.Forms
                 SaveSettings();
                 string userRoaming =
                 Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string userSignatureDir = userRoaming + "\\Microsoft\\" + GetSingaturesDirName();
+                string userSignatureDir = userRoaming + "\\Microsoft\\" + GetSignaturesDirName();
 
                 // Set local signature template path
                 string localSignatureTemplate = ForceProtectedAttachmentsModule.GetPluginPath() + $"\\SignatureTemplate";
@@ -172,13 +172,12 @@ namespace AlteTia.Forms
                 string templatePath = tbSignatureTemplatePath.Text;
                 string templateFileName = "";
                 string templateFileFullName = "";
-                string selDirPath = templatePath;
-                if (!Directory.Exists(selDirPath))
+                if (!Directory.Exists(templatePath))
                 {
                     throw new Exception(Resources.Signature_SelDirDoesNotExists);
                 }
-                CopyFilesRecursively(selDirPath, localSignatureTemplate + "\\");
-                var templateFiles = Directory.GetFiles(selDirPath);
+                CopyFilesRecursively(templatePath, localSignatureTemplate + "\\");
+                var templateFiles = Directory.GetFiles(templatePath);
                 if (templateFiles.Count() == 0)
                 {
                     throw new Exception(Resources.Signature_NoFilesInSelDir);
@@ -188,8 +187,6 @@ namespace AlteTia.Forms
                     templateFileName = Path.GetFileName(templateFile);
                     templateFileFullName = localSignatureTemplate + "\\" + templateFileName;
                     File.Copy(templatePath + "\\" + templateFileName, templateFileFullName, true);
-                    string txt;
-                    Encoding enc = Encoding.Default;
                     var builder = new StringBuilder(File.ReadAllText(templateFileFullName, Encoding.Default));
 
                     foreach (DataGridViewRow row in dgvSignatureVariables.Rows)
@@ -206,9 +203,8 @@ namespace AlteTia.Forms
 
                         }
                     }
-                    txt = builder.ToString();
 
-                    File.WriteAllText(templateFileFullName, txt, enc);
+                    File.WriteAllText(templateFileFullName, builder.ToString(), Encoding.Default);
                 }
 
                 // Copy files to AppData Roaming signature Templates
