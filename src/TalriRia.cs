@@ -146,7 +146,7 @@ namespace AlteTia
         {
             try
             {
-                var activeExplorer = Globals.TalriRia.Application.Explorers.Application.ActiveExplorer();
+                var activeExplorer = Globals.TalriRia.Application.ActiveExplorer();
                 var mail = activeExplorer.Selection[1] as MailItem;
                 activeExplorer.ClearSelection();
                 activeExplorer.AddToSelection(mail);
@@ -337,22 +337,21 @@ namespace AlteTia
         }
         private void Application_ItemSend(object item, ref bool Cancel)
         {
-            MailItem mail = null;
-            mail = item as MailItem;
+            MailItem mail = item as MailItem;
             if (mail != null)
             {
                 bool noprotectattachment = false;
                 List<string> attachments = new List<string>();
-                var autoAttachemtnIndentifier = Path.GetFileName(Settings.Instance.AutoAttachment_fileName);
-                foreach (Attachment item2 in mail.Attachments)
+                var autoAttachmentIdentifier = Path.GetFileName(Settings.Instance.AutoAttachment_fileName);
+                foreach (Attachment attachment in mail.Attachments)
                 {
-                    attachments.Add(item2.FileName + "[" + item2.Size + "]");
-                    if (item2.Size > 0 &&
-                        !(item2.FileName.Contains("protectedAttachment.zip")))
+                    attachments.Add(attachment.FileName + "[" + attachment.Size + "]");
+                    if (attachment.Size > 0 &&
+                        !(attachment.FileName.Contains("protectedAttachment.zip")))
                     {
-                        if (string.IsNullOrEmpty(autoAttachemtnIndentifier) || !(item2.FileName.Contains(autoAttachemtnIndentifier)))
+                        if (string.IsNullOrEmpty(autoAttachmentIdentifier) || !(attachment.FileName.Contains(autoAttachmentIdentifier)))
                         {
-                            if (!Path.GetExtension(item2.FileName).Contains(".ics"))
+                            if (!Path.GetExtension(attachment.FileName).Contains(".ics"))
                             {
                                 noprotectattachment = true;
                             }
@@ -386,8 +385,7 @@ namespace AlteTia
         {
             if (internalAttachment == true || Attachment.Size <= 0)
                 return;
-            MailItem mail = null;
-            mail = Attachment.Parent as MailItem;
+            MailItem mail = Attachment.Parent as MailItem;
             if (mail != null)
             {
                 bool abort = false;
@@ -397,10 +395,10 @@ namespace AlteTia
                     using FormPassword frmPassword = new FormPassword();
                     if (frmPassword.ShowDialog() == DialogResult.OK)
                     {
-                        string fnConn = Zipper.ZipAndProtectAttachment(Attachment, frmPassword.Password);
+                        string zipFileName = Zipper.ZipAndProtectAttachment(Attachment, frmPassword.Password);
                         mail.Attachments.Remove(mail.Attachments.Count);
                         internalAttachment = true;
-                        mail.Attachments.Add(fnConn, Type.Missing, Type.Missing, Type.Missing);
+                        mail.Attachments.Add(zipFileName, Type.Missing, Type.Missing, Type.Missing);
                         internalAttachment = false;
                     }
                     else
