@@ -77,8 +77,8 @@ namespace AlteTia.Forms
                 // like "Mailbox\Inbox\Projects".
                 for (int i = 1; i <= folder.Folders.Count; i++)
                 {
-                    MAPIFolder subFolfer = folder.Folders[i] as MAPIFolder;
-                    AddFoldersToTree(subFolfer, treeView, currentNode);
+                    MAPIFolder subFolder = folder.Folders[i];
+                    AddFoldersToTree(subFolder, treeView, currentNode);
                 }
             }
         }

@@ -215,7 +215,7 @@ namespace AlteTia.Forms
                 {
                     if (store.FilePath == pstFileNamePath)
                     {
-                        ((Folder)store.GetRootFolder()).Name = storeName;
+                        store.GetRootFolder().Name = storeName;
                         return true;
                     }
                 }

@@ -114,10 +114,10 @@ namespace Microsoft.Office.Interop.Outlook
         internal Store(Application application, string displayName, string filePath)
         {
             FilePath = filePath;
-            Root = new Folder(application, displayName, OlItemType.olMailItem, this, null);
+            Root = new MAPIFolder(application, displayName, OlItemType.olMailItem, this, null);
         }
 
-        internal Folder Root { get; }
+        internal MAPIFolder Root { get; }
         public string DisplayName => Root.Name;
         public string FilePath { get; }
         public bool IsOpen => true;
@@ -161,14 +161,6 @@ namespace Microsoft.Office.Interop.Outlook
         public string FolderPath => Parent == null ? "\\\\" + Name : Parent.FolderPath + "\\" + Name;
     }
 
-    public class Folder : MAPIFolder
-    {
-        internal Folder(Application application, string name, OlItemType type, Store store, MAPIFolder parent)
-            : base(application, name, type, store, parent)
-        {
-        }
-    }
-
     public class Folders : IEnumerable
     {
         internal readonly List<MAPIFolder> List = new List<MAPIFolder>();
@@ -198,7 +190,7 @@ namespace Microsoft.Office.Interop.Outlook
             if (Type is OlDefaultFolders kind)
                 itemType = kind == OlDefaultFolders.olFolderNotes ? OlItemType.olNoteItem
                     : kind == OlDefaultFolders.olFolderCalendar ? OlItemType.olAppointmentItem : OlItemType.olMailItem;
-            var folder = new Folder(parent.Application, Name, itemType, parent.Store, parent);
+            var folder = new MAPIFolder(parent.Application, Name, itemType, parent.Store, parent);
             List.Add(folder);
             Windows.ItemChanged(null);
             return folder;
