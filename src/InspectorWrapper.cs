@@ -6,7 +6,6 @@ using System;
 using Microsoft.Office.Interop.Outlook;
 using AlteTia.Modules;
 using Outlook = Microsoft.Office.Interop.Outlook;
-using Microsoft.Office.Interop.Outlook;
 using Microsoft.Office.Core;
 
 namespace AlteTia
