@@ -198,9 +198,9 @@ namespace AlteTia
             }
         }       
 
-        private void ShowMailFromRefId(object parameter)
+        private void ShowMailFromRefId(string referenceId)
         {
-            MailItem mailItem = NotesModule.GetMailItemByReferenceId((String)parameter);
+            MailItem mailItem = NotesModule.GetMailItemByReferenceId(referenceId);
             if (mailItem != null)
                 mailItem.Display(Type.Missing);
             else
