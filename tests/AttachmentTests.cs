@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AlteTia.Forms;
 using AlteTia.Modules;
@@ -55,7 +54,7 @@ namespace AlteTia.Tests
                 Settings.Instance.AutoAttachment_isEnabled = false;
                 Settings.Instance.AutoAttachment_fileName = null;
                 var check = outlook.Ui(() => (CheckBox)outlook.Window.RibbonBar.Controls.Find("chkAutoAttachmentEnabled", true).First());
-                outlook.Ui(() => Dialogs.Answer(() => typeof(CheckBox).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(check, new object[] { System.EventArgs.Empty }), Choose(report)));
+                outlook.Ui(() => Dialogs.Answer(() => Dialogs.Raise(check, "OnClick", System.EventArgs.Empty), Choose(report)));
                 Assert.True(check.Checked);
                 Assert.EndsWith("report.txt", outlook.Ui(() => outlook.Window.RibbonBar.Controls.Find("lblAutoAttachmentFile", true).First().Text));
 

@@ -20,8 +20,6 @@ namespace AlteTia.Tests
 
         private static void Click(Control control, string name) => ((Button)control.Controls.Find(name, true).First()).PerformClick();
 
-        private static void Raise(Control control, string handler, EventArgs args) => typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
-
         [Fact]
         public void NoteAddedFromTheMailsMenuShowsOnSelectionAndSavesAndDeletes()
         {
@@ -64,12 +62,12 @@ namespace AlteTia.Tests
                 ((TabControl)notepad.Parent.Parent).SelectedIndex = 1;
                 list.Items[0].Selected = true;
                 var at = list.GetItemRect(0);
-                Raise(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, at.X + 2, at.Y + 2, 0));
+                Dialogs.Raise(list, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, at.X + 2, at.Y + 2, 0));
                 ((ToolStripMenuItem)typeof(NotepadPane).GetField("removeNoteToolStripMenuItem", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(notepad)).PerformClick();
                 ((ContextMenuStrip)typeof(NotepadPane).GetField("contextMenuStrip1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(notepad)).Close();
                 ((NotesPane)pane.Control).tbText.Text = "milk";
                 // a double-click with no note selected opens nothing
-                Raise(list, "OnDoubleClick", EventArgs.Empty);
+                Dialogs.Raise(list, "OnDoubleClick", EventArgs.Empty);
             });
             Assert.DoesNotContain(note, NotesModule.GetAllNotesStartingWith(Globals.TalriRia._globalNoteRefId + "_"));
             outlook.Ui(() =>

@@ -139,6 +139,9 @@ namespace AlteTia.Tests
             timer.Start();
         }
 
+        /// <summary>Raises a control's event through its protected On... method, as the control does on user input.</summary>
+        public static void Raise(Control control, string handler, EventArgs args) => typeof(Control).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
+
         public static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).First();
 
         /// <summary>The caption and the texts a dialog shows (a message box's message included).</summary>
